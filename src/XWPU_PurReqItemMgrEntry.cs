@@ -1303,6 +1303,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 			this.txtBillCode.Type = Zalsatix.GS.Public.Focus.GuiControl.TextboxType.string_type;
 			this.txtBillCode.UseValue = false;
 			this.txtBillCode.ValidString = "['&=<>%*()\"]|[-]{2}";
+			this.txtBillCode.LostFocusBefore += new Zalsatix.GS.Public.Biz.Control.ActionContinueEventHandler(this.Txt_LostFocusBefore);
 			// 
 			// cmbType
 			// 

@@ -155,8 +155,10 @@ namespace Zalsatix.GS.Public.Biz.Control
 			Size = new Size(560, 300);
 			pnlBottom.Dock = DockStyle.Bottom;
 			pnlBottom.Height = 40;
+			btnOk.Name = "btnOk";
 			btnOk.Text = "确定(&O)";
 			btnOk.Location = new Point(180, 8);
+			btnClose.Name = "btnClose";
 			btnClose.Text = "关闭(&X)";
 			btnClose.Location = new Point(280, 8);
 			btnClose.Click += delegate(object sender, EventArgs e) { btnClose_Click(sender, e); };

@@ -42,6 +42,33 @@ namespace Zalsatix.GS.Public.Focus.GuiControl
 
 		public event EventHandler SelectionChanged;
 
+		private TabPage pendingTab;
+
+		/// <summary>
+		/// 设计器在加入页之前设置的选中页，待该页加入时选中
+		/// </summary>
+		public new TabPage SelectedTab
+		{
+			get { return base.SelectedTab; }
+			set
+			{
+				if (TabPages.Contains(value))
+					base.SelectedTab = value;
+				else
+					pendingTab = value;
+			}
+		}
+
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			if (e.Control == pendingTab)
+			{
+				base.SelectedTab = pendingTab;
+				pendingTab = null;
+			}
+		}
+
 		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
 			base.OnSelectedIndexChanged(e);

@@ -91,7 +91,11 @@ namespace Zalsatix.GS.Public.Biz.Control
 	/// </summary>
 	public class DataGridExTableStyle : DataGridTableStyle
 	{
-		public override bool ReadOnly { get; set; }
+		public override bool ReadOnly
+		{
+			get { return false; }
+			set { }
+		}
 	}
 
 	public class DataGridTextBoxColumnEx : DataGridTextBoxColumn
