@@ -99,6 +99,21 @@ namespace XW.Tests
 		}
 
 		[Fact]
+		public void EntryHelpListsKeepToTheRecordedDataRights()
+		{
+			using (TestDb db = new TestDb())
+			using (MainForm main = new MainForm())
+			{
+				db.Exec("INSERT INTO DataRights VALUES ('PU1060', 'IMBZZQX', '{0} IN (''O3'')')");
+				XWPU_PurReqItemMgrEntry entry = OpenEntry(main);
+				UI.Help(entry, "txtApplyCompany", null);
+				Assert.Equal(new[] { "0101" }, UI.HelpLists.Last());
+				UI.Help(entry, "txtOrganization", null);
+				Assert.Empty(UI.HelpLists.Last());
+			}
+		}
+
+		[Fact]
 		public void EntryDependentBoxesNeedTheirParentAndAreClearedWithIt()
 		{
 			using (new TestDb())
@@ -173,6 +188,19 @@ namespace XW.Tests
 				db.Exec("UPDATE LSBZDW SET LSBZDW_GSXZ = '2' WHERE LSBZDW_DWBH = '01'; UPDATE PRBills SET CompanyID = '01' WHERE PRBillID = 'B2'");
 				XWPU_PRItemModifyQuantityMgr form = OpenBalance(main);
 				Assert.Equal("I2,I3", string.Join(",", UI.Rows(UI.Get<DataGridEx>(form, "gridMgr")).Rows.Cast<DataRow>().Select(r => r["PRItemID"])));
+			}
+		}
+
+		[Fact]
+		public void BalanceTakesOnlyApprovedLinesWhenTheParameterSaysSo()
+		{
+			using (TestDb db = new TestDb())
+			using (MainForm main = new MainForm())
+			{
+				db.Exec("UPDATE PRBillItems SET ItemState = '10' WHERE PRItemID = 'I3'");
+				Assert.Equal("I1,I2", string.Join(",", UI.Rows(UI.Get<DataGridEx>(OpenBalance(main), "gridMgr")).Rows.Cast<DataRow>().Select(r => r["PRItemID"])));
+				db.Exec("UPDATE Parameters SET ParamValue = '0'");
+				Assert.Equal("I1,I2,I3", string.Join(",", UI.Rows(UI.Get<DataGridEx>(OpenBalance(main), "gridMgr")).Rows.Cast<DataRow>().Select(r => r["PRItemID"])));
 			}
 		}
 
