@@ -46,6 +46,11 @@ namespace XW.Tests
 			return main.MdiChildren.OfType<XWPU_PRItemModifyQuantityMgr>().Last();
 		}
 
+		private static string Lines(Form form)
+		{
+			return string.Join(",", UI.Rows(UI.Get<DataGridEx>(form, "gridMgr")).Rows.Cast<DataRow>().Select(r => r["PRItemID"]));
+		}
+
 		private static string Quantities(Form form, string grid)
 		{
 			return string.Join(",", UI.Rows(UI.Get<DataGridEx>(form, grid)).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["ThisStockQuantity"]).ToString("0.##")));
@@ -187,7 +192,7 @@ namespace XW.Tests
 			{
 				db.Exec("UPDATE LSBZDW SET LSBZDW_GSXZ = '2' WHERE LSBZDW_DWBH = '01'; UPDATE PRBills SET CompanyID = '01' WHERE PRBillID = 'B2'");
 				XWPU_PRItemModifyQuantityMgr form = OpenBalance(main);
-				Assert.Equal("I2,I3", string.Join(",", UI.Rows(UI.Get<DataGridEx>(form, "gridMgr")).Rows.Cast<DataRow>().Select(r => r["PRItemID"])));
+				Assert.Equal("I2,I3", Lines(form));
 			}
 		}
 
@@ -198,9 +203,9 @@ namespace XW.Tests
 			using (MainForm main = new MainForm())
 			{
 				db.Exec("UPDATE PRBillItems SET ItemState = '10' WHERE PRItemID = 'I3'");
-				Assert.Equal("I1,I2", string.Join(",", UI.Rows(UI.Get<DataGridEx>(OpenBalance(main), "gridMgr")).Rows.Cast<DataRow>().Select(r => r["PRItemID"])));
+				Assert.Equal("I1,I2", Lines(OpenBalance(main)));
 				db.Exec("UPDATE Parameters SET ParamValue = '0'");
-				Assert.Equal("I1,I2,I3", string.Join(",", UI.Rows(UI.Get<DataGridEx>(OpenBalance(main), "gridMgr")).Rows.Cast<DataRow>().Select(r => r["PRItemID"])));
+				Assert.Equal("I1,I2,I3", Lines(OpenBalance(main)));
 			}
 		}
 
