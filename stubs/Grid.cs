@@ -15,8 +15,6 @@ namespace Zalsatix.GS.Public.Biz.Control
 		public event HelpResultInfoHandler HelpBefore;
 		public event HelpResultInfoHandler Help;
 
-		private bool autoShowNewRow = true;
-
 		public bool EnterKeySupport { get; set; }
 		public bool FullRowSelect { get; set; }
 		public bool HoverRow { get; set; }
@@ -32,11 +30,7 @@ namespace Zalsatix.GS.Public.Biz.Control
 		/// <summary>
 		/// 为 false 时不显示追加新行
 		/// </summary>
-		public bool AutoShowNewRow
-		{
-			get { return autoShowNewRow; }
-			set { autoShowNewRow = value; }
-		}
+		public bool AutoShowNewRow { get; set; } = true;
 
 		public new object DataSource
 		{
@@ -46,8 +40,8 @@ namespace Zalsatix.GS.Public.Biz.Control
 				DataTable table = value as DataTable;
 				if (table != null)
 				{
+					table.DefaultView.AllowNew = AutoShowNewRow;
 					// 先让表样式对应到绑定的表，免得按默认样式生成多余的列
-					table.DefaultView.AllowNew = autoShowNewRow;
 					if (TableStyles.Count > 0)
 						TableStyles[0].MappingName = table.TableName;
 				}

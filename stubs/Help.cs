@@ -35,9 +35,7 @@ namespace Zalsatix.GS.Public.Biz.Control
 		internal static DataTable HelpRows(string helpName, string where, string code)
 		{
 			string[] help = Helps[helpName];
-			string sql = "SELECT " + help[1] + " Oid, " + help[2] + " Code, " + help[3] + " Name FROM " + help[0] + " WHERE 1=1";
-			if (where != null && where.Trim() != "")
-				sql += " AND (" + where + ")";
+			string sql = "SELECT " + help[1] + " Oid, " + help[2] + " Code, " + help[3] + " Name FROM " + help[0] + " WHERE 1=1" + Zalsatix.Drp.Biz.Client.PubFunctionClientDrp.And(where);
 			if (code == null)
 				return DataAccess.Query(sql + " ORDER BY Code");
 			return DataAccess.Query(sql + " AND " + help[2] + " = @p0", code);
