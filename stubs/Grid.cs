@@ -4,6 +4,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Zalsatix.GS.Public.Focus.GuiControl;
 
@@ -32,6 +33,8 @@ namespace Zalsatix.GS.Public.Biz.Control
 		/// </summary>
 		public bool AutoShowNewRow { get; set; } = true;
 
+		private DataGridTableStyle boundStyle;
+
 		public new object DataSource
 		{
 			get { return base.DataSource; }
@@ -41,9 +44,19 @@ namespace Zalsatix.GS.Public.Biz.Control
 				if (table != null)
 				{
 					table.DefaultView.AllowNew = AutoShowNewRow;
-					// 先让表样式对应到绑定的表，免得按默认样式生成多余的列
+					// 先让表样式对应到绑定的表，免得按默认样式生成多余的列；
+					// 界面换了表样式时，旧样式不再对应该表并收起其编辑框，表格才改用 TableStyles 中的样式编辑
 					if (TableStyles.Count > 0)
-						TableStyles[0].MappingName = table.TableName;
+					{
+						if (boundStyle != null && boundStyle != TableStyles[0])
+						{
+							boundStyle.MappingName = "";
+							foreach (DataGridTextBoxColumn column in boundStyle.GridColumnStyles.OfType<DataGridTextBoxColumn>())
+								column.TextBox.Hide();
+						}
+						boundStyle = TableStyles[0];
+						boundStyle.MappingName = table.TableName;
+					}
 				}
 				base.DataSource = value;
 			}

@@ -248,6 +248,24 @@ namespace XW.Tests
 		}
 
 		[Fact]
+		public void BalanceKeepsQuantitiesTypedAfterRefreshAndSavesThem()
+		{
+			using (TestDb db = new TestDb())
+			using (MainForm main = new MainForm())
+			{
+				XWPU_PRItemModifyQuantityMgr form = OpenBalance(main);
+				UI.Click(form, "btnRefresh");
+				UI.EditCell(UI.Get<DataGridEx>(form, "gridSort"), 0, "ThisStockQuantity", "50");
+				UI.Get<TabControl>(form, "tabCtrl").SelectedIndex = 1;
+				Application.DoEvents();
+				UI.EditCell(UI.Get<DataGridEx>(form, "gridMgr"), 2, "ThisStockQuantity", "10");
+				Assert.Equal("40,10,10", Quantities(form, "gridMgr"));
+				Assert.Equal(new[] { "保存成功！共利库 3 行。" }, UI.Click(form, "btnOK"));
+				Assert.Equal("10,40;20,10;30,10", db.Scalar("SELECT group_concat(PurQuantity || ',' || StockQuantity, ';') FROM (SELECT * FROM PRBillItems ORDER BY PRItemID LIMIT 3)"));
+			}
+		}
+
+		[Fact]
 		public void BalanceSavesLineQuantitiesAndRefreshShowsSmallerOpenAmounts()
 		{
 			using (TestDb db = new TestDb())

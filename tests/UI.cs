@@ -102,14 +102,14 @@ namespace XW.Tests
 		}
 
 		/// <summary>
-		/// 在单元格中输入并离开到本行第一列
+		/// 在单元格中输入（表格显示的编辑框）并离开到本行第一列
 		/// </summary>
 		public static List<string> EditCell(DataGrid grid, int row, string column, string text)
 		{
 			return Run(delegate
 			{
 				grid.CurrentCell = new DataGridCell(row, grid.TableStyles[0].GridColumnStyles.IndexOf(Column(grid, column)));
-				((DataGridTextBoxColumn)Column(grid, column)).TextBox.Text = text;
+				grid.Controls.OfType<DataGridTextBox>().Single(b => b.Visible).Text = text;
 				grid.CurrentCell = new DataGridCell(row, 0);
 			});
 		}
