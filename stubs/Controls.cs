@@ -2,6 +2,7 @@
 // radio list, entry and form bases, message box. Not the real platform.
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Zalsatix.GS.Public.Biz.Client;
@@ -44,8 +45,39 @@ namespace Zalsatix.GS.Public.Biz.Control
 			btnHelp.Dock = DockStyle.Right;
 			btnHelp.Cursor = Cursors.Hand;
 			btnHelp.TabStop = false;
-			btnHelp.Click += delegate { if (NeedHelpNow != null) NeedHelpNow(this, EventArgs.Empty); };
+			btnHelp.Click += delegate
+			{
+				if (helpType == EnumHelpType.Calendar)
+					PickDate();
+				else if (NeedHelpNow != null)
+					NeedHelpNow(this, EventArgs.Empty);
+			};
 			Controls.Add(btnHelp);
+		}
+
+		/// <summary>
+		/// 日历帮助：从框中的日期开始选择，选中的日期按 yyyy.MM.dd 写入
+		/// </summary>
+		private void PickDate()
+		{
+			DateTime date;
+			MonthCalendar calendar = new MonthCalendar();
+			calendar.MaxSelectionCount = 1;
+			// Mono 按字体高度定日期格，默认字号下 DejaVu 的行高超出一点便不画日期，换用画得出的字号
+			calendar.Font = new Font("DejaVu Sans", 8.5f);
+			if (DateTime.TryParseExact(Text, "yyyy.MM.dd", null, DateTimeStyles.None, out date))
+				calendar.SetDate(date);
+			using (Form form = new Form())
+			{
+				form.Text = "选择日期";
+				form.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+				form.StartPosition = FormStartPosition.CenterParent;
+				form.ClientSize = calendar.Size;
+				form.Controls.Add(calendar);
+				calendar.DateSelected += delegate { form.DialogResult = DialogResult.OK; };
+				if (form.ShowDialog(this) == DialogResult.OK)
+					Text = calendar.SelectionStart.ToString("yyyy.MM.dd");
+			}
 		}
 
 		public event EventHandler NeedHelpNow;
