@@ -144,6 +144,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             // 
             // dgtxtIsSelected
             // 
+            this.dgtxtIsSelected.AllowNull = false;
             this.dgtxtIsSelected.HeaderText = "选择";
             this.dgtxtIsSelected.MappingName = "IsSelected";
             this.dgtxtIsSelected.Width = 30;

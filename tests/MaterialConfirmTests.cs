@@ -155,6 +155,22 @@ namespace XW.Tests
 		}
 
 		[Fact]
+		public void EditChoiceBoxClickedRoundOnlyTogglesAndSubmitsWhatIsLeftChecked()
+		{
+			using (TestDb db = new TestDb())
+			using (MaterialConfirmEdit form = UI.Show(new MaterialConfirmEdit()))
+			{
+				// 每按一次切换一次：勾上、取消，转了一圈
+				UI.ClickCell(Grid(form), 0, "IsSelected");
+				UI.ClickCell(Grid(form), 0, "IsSelected");
+				Assert.Equal(new[] { "请选择要提交的数据！" }, UI.Click(form, "btnTJ"));
+				UI.ClickCell(Grid(form), 0, "IsSelected");
+				Assert.Equal(new[] { "操作成功！" }, UI.Click(form, "btnTJ"));
+				Assert.Equal("10", db.Scalar("SELECT BillState FROM MaterialConfirm WHERE MaterialConfirmID = 'C1'"));
+			}
+		}
+
+		[Fact]
 		public void EditSubmitNeedsSavedRowsAndAChoice()
 		{
 			using (TestDb db = new TestDb())

@@ -12,6 +12,7 @@ namespace XW.Tests
 	/// </summary>
 	public static class UI
 	{
+		private static readonly MethodInfo MouseDown = typeof(DataGrid).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
 		private static readonly FieldInfo MessageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 
 		/// <summary>
@@ -70,9 +71,17 @@ namespace XW.Tests
 			return (T)root.Controls.Find(name, true)[0];
 		}
 
+		/// <summary>
+		/// 像鼠标一样点按钮：焦点先移到按钮上
+		/// </summary>
 		public static List<string> Click(Control root, string button, string helpCode = null)
 		{
-			return Run(() => Get<Button>(root, button).PerformClick(), helpCode);
+			return Run(delegate
+			{
+				Get<Button>(root, button).Focus();
+				Application.DoEvents();
+				Get<Button>(root, button).PerformClick();
+			}, helpCode);
 		}
 
 		/// <summary>
@@ -125,6 +134,17 @@ namespace XW.Tests
 				grid.Controls.OfType<Button>().First(b => b.Visible).PerformClick();
 				grid.CurrentCell = new DataGridCell(row, 0);
 			}, helpCode);
+		}
+
+		/// <summary>
+		/// 像鼠标一样在单元格中按下：表格先得到焦点
+		/// </summary>
+		public static void ClickCell(DataGrid grid, int row, string column)
+		{
+			grid.Focus();
+			System.Drawing.Rectangle cell = grid.GetCellBounds(row, grid.TableStyles[0].GridColumnStyles.IndexOf(Column(grid, column)));
+			MouseDown.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+			Application.DoEvents();
 		}
 
 		public static DataTable Rows(DataGrid grid)
