@@ -1,4 +1,4 @@
-// Stand-in for the platform's business controls (Zalsatix.GS.Public.Biz.Control): help text box,
+// Stand-in for the platform's business controls (Zalsatix.GS.Public.Biz.Control): help text box (help list or calendar),
 // radio list, entry and form bases, message box. Not the real platform.
 using System;
 using System.Drawing;
