@@ -110,6 +110,11 @@ namespace XW.Tests
 			return grid.TableStyles[0].GridColumnStyles[column];
 		}
 
+		public static DataGridCell Cell(DataGrid grid, int row, string column)
+		{
+			return new DataGridCell(row, grid.TableStyles[0].GridColumnStyles.IndexOf(Column(grid, column)));
+		}
+
 		/// <summary>
 		/// 在单元格中输入（表格显示的编辑框）并离开到本行第一列
 		/// </summary>
@@ -117,7 +122,7 @@ namespace XW.Tests
 		{
 			return Run(delegate
 			{
-				grid.CurrentCell = new DataGridCell(row, grid.TableStyles[0].GridColumnStyles.IndexOf(Column(grid, column)));
+				grid.CurrentCell = Cell(grid, row, column);
 				grid.Controls.OfType<DataGridTextBox>().Single(b => b.Visible).Text = text;
 				grid.CurrentCell = new DataGridCell(row, 0);
 			});
@@ -130,7 +135,7 @@ namespace XW.Tests
 		{
 			return Run(delegate
 			{
-				grid.CurrentCell = new DataGridCell(row, grid.TableStyles[0].GridColumnStyles.IndexOf(Column(grid, column)));
+				grid.CurrentCell = Cell(grid, row, column);
 				grid.Controls.OfType<Button>().First(b => b.Visible).PerformClick();
 				grid.CurrentCell = new DataGridCell(row, 0);
 			}, helpCode);
@@ -142,7 +147,7 @@ namespace XW.Tests
 		public static void ClickCell(DataGrid grid, int row, string column)
 		{
 			grid.Focus();
-			System.Drawing.Rectangle cell = grid.GetCellBounds(row, grid.TableStyles[0].GridColumnStyles.IndexOf(Column(grid, column)));
+			System.Drawing.Rectangle cell = grid.GetCellBounds(Cell(grid, row, column));
 			MouseDown.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
 			Application.DoEvents();
 		}
