@@ -580,6 +580,9 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 						rdr["UnitName"] = ds.Tables[0].Rows[0]["UnitName"].ToString();
 						break;
 					case "TaxOutPrice":
+						// An emptied cell is treated as 0.
+						if (colValue == "")
+							colValue = "0";
 						// Recalculation happens only if the edited text differs from what the cell
 						// held when editing began.
 						if (colValue != colValueOriginal)
@@ -592,6 +595,9 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 						}
 						break;
 					case "TaxRate":
+						// An emptied cell is treated as 0.
+						if (colValue == "")
+							colValue = "0";
 						if (colValue != colValueOriginal)
 						{
 							rdr["TaxRate"] = Convert.ToDouble(colValue);

@@ -447,6 +447,8 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
                     }
                     break;
                 case "TaxOutPrice":  //当用户录入不含税单价时，带出含税单价
+                    if (newHelpValue == "")  //清空单元格即为 0
+                        newHelpValue = "0";
                     if (newHelpValue != strEditTextOriginal)
                     {
                         
@@ -455,6 +457,8 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
                     }
                     break;
                 case "TaxRate":  //当用户录入税率时，带出含税单价
+                    if (newHelpValue == "")  //清空单元格即为 0
+                        newHelpValue = "0";
                     if (newHelpValue != strEditTextOriginal)
                     {
                         drSelect["TaxRate"] = Convert.ToDouble(newHelpValue);
@@ -489,7 +493,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
                         string pCondition = " StopFlag = '0' ";
                         if (txtWLLB.Text.Trim() != "")
                         {
-                            pCondition += " AND MaterialSortPath like '" + txtWLLB.OidValue.ToString() + "'";
+                            pCondition += " AND MaterialSortPath like '" + txtWLLB.OidValue.ToString() + "%'";
                         }
                         DataSet ds = MaterialConfirmClient.Current.GetRowByCodeOnTSHelp("Materials",
                                             "MaterialID",
@@ -523,7 +527,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             string pCondition = " StopFlag = '0' ";
             if (txtWLLB.Text.Trim() != "")
             {
-                pCondition += " AND MaterialSortPath like '" + txtWLLB.OidValue.ToString() + "'";
+                pCondition += " AND MaterialSortPath like '" + txtWLLB.OidValue.ToString() + "%'";
             }
             //弹出帮助
             HelpResultInfo[] HelpResultList = PubFunctionControl.PopHelp("Materials", "001", "", pCondition, "");

@@ -105,6 +105,11 @@ namespace XW.Tests
 				Assert.Equal(226m, (decimal)Row(form, 0)["TaxInPrice"]);
 				UI.EditCell(Grid(form), 0, "TaxRate", "6");
 				Assert.Equal(212m, (decimal)Row(form, 0)["TaxInPrice"]);
+				// 清空的单元格即为 0
+				UI.EditCell(Grid(form), 0, "TaxRate", "");
+				Assert.Equal(200m, (decimal)Row(form, 0)["TaxInPrice"]);
+				UI.EditCell(Grid(form), 0, "TaxOutPrice", "");
+				Assert.Equal("0|0", Row(form, 0)["TaxOutPrice"] + "|" + Row(form, 0)["TaxInPrice"]);
 			}
 		}
 
@@ -217,9 +222,13 @@ namespace XW.Tests
 			using (new TestDb())
 			using (MaterialConfirmMgr form = UI.Show(new MaterialConfirmMgr()))
 			{
-				UI.Type(form, "txtWLLB", "0101", "cmbZT");
+				UI.Type(form, "txtWLLB", "01", "cmbZT");
 				UI.Click(form, "btnFind");
 				Assert.Equal(new[] { "P002:10" }, Codes(form));
+				// 子类别 0101 的物料也在类别 01 下
+				Assert.Empty(UI.Type(form, "textBoxEx1", "P002", "cmbZT"));
+				UI.Help(form, "textBoxEx1", null);
+				Assert.Equal(new[] { "P001", "P002" }, UI.HelpLists.Last());
 				UI.Type(form, "txtWLLB", "", "cmbZT");
 				Assert.Equal(new[] { "没有此编号的物料！" }, UI.Type(form, "textBoxEx1", "P404", "cmbZT"));
 				UI.Help(form, "textBoxEx1", "P003");
