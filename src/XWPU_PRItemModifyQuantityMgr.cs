@@ -426,8 +426,8 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             {
                 return;
             }
-            // If the detail tab was never opened, the summary values have not yet reached the
-            // detail lines, so they are distributed here before the detail rows are collected.
+            // If the detail tab was not opened since 刷新, the summary values have not yet reached
+            // the detail lines, so they are distributed here before the detail rows are collected.
             if(this.mIftabCtrlSelectionChanged == "0")
             {
                 string sMaterialID = "";
@@ -543,6 +543,9 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
                 this.gridMgr.DataSource = null;
                 this.gridMgr.DataSource = this.ds.Tables["PRBillItem"];
                 this.gridMgr.TableStyles[0].MappingName = this.ds.Tables["PRBillItem"].TableName;
+                // The form opens on the detail tab, so the first load distributes the summary
+                // values to the detail lines before they can be edited there.
+                this.tabCtrl_SelectionChanged(this.tabCtrl, EventArgs.Empty);
                 // A freshly loaded set counts as unsaved, so Save will act on it.
                 this.mIfSaved = false;
             }

@@ -246,7 +246,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 				psWhereSQL = psWhereSQL +" and exists(select 1 from LSBZDW where LSBZDW_DWBH=PRBills.CompanyID and LSBZDW_DWNM like '"+loCompany.CompanyDWNM+"%')";
 			}
 
-			if(lsDateType=="1")  //采购申请日期
+			if(lsDateType=="0")  //要货日期
 			{
 				psWhereSQL = " exists(select 1 from PRBills where PRBills.PRBillID=PRBillItems.PRBillID and " + psWhereSQL + ")";
 				psWhereSQL = psWhereSQL + " and ReqDate>='" + lsBeginDate + "' and ReqDate<='" + lsEndDate + "'";
@@ -651,7 +651,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 						}
 						break;
 					case "txtBillType":
-						if((lsTextValue!=lsCodeValue))
+						if((lsTextValue!=lsCodeValue)&&(lsTextValue!=Convert.ToString(lotxt.NameValue)))
 						{
 							loBillType = new BillType();
 							if (!(lsTextValue==""))

@@ -70,6 +70,8 @@ namespace XW.Tests
 				Assert.Equal(Today.Substring(0, 8) + "01|" + Today, UI.Get<TextBox>(entry, "txtBeginDate").Text + "|" + UI.Get<TextBox>(entry, "txtEndDate").Text);
 				UI.Type(entry, "txtBillType", "B01", "txtBillCode");
 				Assert.Equal("普通申请|BT1", Box(entry, "txtBillType"));
+				UI.Type(entry, "txtBillType", "普通申请", "txtBillCode");
+				Assert.Equal("普通申请|BT1", Box(entry, "txtBillType"));
 				UI.Select(type, "MPR");
 				Assert.Equal("|", Box(entry, "txtBillType"));
 				Assert.Equal(",03", Items(UI.Get<ComboBox>(entry, "cmbSourceType")));
@@ -210,6 +212,23 @@ namespace XW.Tests
 		}
 
 		[Fact]
+		public void BalanceFiltersOnTheChosenDateType()
+		{
+			using (TestDb db = new TestDb())
+			using (MainForm main = new MainForm())
+			{
+				// I1 的要货日期不在范围内，它的申请单是今天建的
+				db.Exec("UPDATE PRBillItems SET ReqDate = '20000101' WHERE PRItemID = 'I1'");
+				Assert.Equal("I2,I3", Lines(OpenBalance(main)));
+				XWPU_PurReqItemMgrEntry entry = OpenEntry(main);
+				UI.Get<RadioButtonList>(entry, "rdoDateType").Controls.OfType<RadioButton>().Single(r => r.Text == "申请日期").PerformClick();
+				UI.Type(entry, "txtOrganization", "PL01", "txtBillCode");
+				UI.Click(entry, "btnOk");
+				Assert.Equal("I1,I2,I3", Lines(main.MdiChildren.OfType<XWPU_PRItemModifyQuantityMgr>().Last()));
+			}
+		}
+
+		[Fact]
 		public void BalanceSpreadsSummaryOverLinesAndCapsLines()
 		{
 			using (new TestDb())
@@ -272,8 +291,7 @@ namespace XW.Tests
 			using (MainForm main = new MainForm())
 			{
 				XWPU_PRItemModifyQuantityMgr form = OpenBalance(main);
-				UI.Get<TabControl>(form, "tabCtrl").SelectedIndex = 0;
-				UI.Get<TabControl>(form, "tabCtrl").SelectedIndex = 1;
+				Assert.Equal("40,30,15", Quantities(form, "gridMgr"));
 				UI.EditCell(UI.Get<DataGridEx>(form, "gridMgr"), 0, "ThisStockQuantity", "0");
 				Assert.Equal(new[] { "保存成功！共利库 2 行。" }, UI.Click(form, "btnOK"));
 				Assert.Equal("50,0;0,30;25,15", db.Scalar("SELECT group_concat(PurQuantity || ',' || StockQuantity, ';') FROM (SELECT * FROM PRBillItems ORDER BY PRItemID LIMIT 3)"));
