@@ -1,6 +1,7 @@
 // Stand-in for the platform's data grid (DataGridEx, DataGridExTableStyle, DataGridTextBoxColumnEx):
-// cell edits go to the screen's LostFocusBefore handler, which writes the row itself; columns with
-// NeedHelp offer a help list through HelpBefore, PopHelp and Help. Not the real platform.
+// cell edits go to the screen's LostFocusBefore handler, which writes the row itself (a number column
+// keeps its old text when left with text that is no number); columns with NeedHelp offer a help list
+// through HelpBefore, PopHelp and Help. Not the real platform.
 using System;
 using System.Data;
 using System.Drawing;
@@ -178,7 +179,9 @@ namespace Zalsatix.GS.Public.Biz.Control
 			DataGridTextBox box = (DataGridTextBox)TextBox;
 			if (editing && !box.IsInEditOrNavigateMode)
 			{
-				editText = box.Text;
+				decimal number;
+				// 数字列离开时的文本不是数字则回到开始编辑时的文本
+				editText = IsNum && box.Text != "" && !decimal.TryParse(box.Text, out number) ? EditTextOriginal : box.Text;
 				DataGridEx grid = (DataGridEx)DataGridTableStyle.DataGrid;
 				if (!grid.OnLostFocusBefore(MappingName))
 				{
