@@ -294,7 +294,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             this.dgtxtBHSDJ.HelpName = "";
             this.dgtxtBHSDJ.HelpQueryWhere = "";
             this.dgtxtBHSDJ.HelpWhere = "";
-            this.dgtxtBHSDJ.InputType = (Zalsatix.GS.Public.Focus.GuiControl.TextboxInputType)1;
+            this.dgtxtBHSDJ.InputType = Zalsatix.GS.Public.Focus.GuiControl.TextboxInputType.FloatNumberInput;
             this.dgtxtBHSDJ.IsNum = true;
             this.dgtxtBHSDJ.MappingName = "TaxOutPrice";
             this.dgtxtBHSDJ.MaxLength = 128;
@@ -321,7 +321,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             this.dgtxtSL.HelpName = "";
             this.dgtxtSL.HelpQueryWhere = "";
             this.dgtxtSL.HelpWhere = "";
-            this.dgtxtSL.InputType = (Zalsatix.GS.Public.Focus.GuiControl.TextboxInputType)1;
+            this.dgtxtSL.InputType = Zalsatix.GS.Public.Focus.GuiControl.TextboxInputType.FloatNumberInput;
             this.dgtxtSL.IsNum = true;
             this.dgtxtSL.MappingName = "TaxRate";
             this.dgtxtSL.MaxLength = 128;
@@ -348,7 +348,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             this.dgtxtHSDJ.HelpName = "";
             this.dgtxtHSDJ.HelpQueryWhere = "";
             this.dgtxtHSDJ.HelpWhere = "";
-            this.dgtxtHSDJ.InputType = (Zalsatix.GS.Public.Focus.GuiControl.TextboxInputType)1;
+            this.dgtxtHSDJ.InputType = Zalsatix.GS.Public.Focus.GuiControl.TextboxInputType.FloatNumberInput;
             this.dgtxtHSDJ.IsNum = true;
             this.dgtxtHSDJ.MappingName = "TaxInPrice";
             this.dgtxtHSDJ.MaxLength = 128;
@@ -522,7 +522,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             this.txtWLLB.ConvertNeed = true;
             this.txtWLLB.EnterKeySupport = true;
             this.txtWLLB.HelpImage = null;
-            this.txtWLLB.HelpType = (Zalsatix.GS.Public.Biz.Control.EnumHelpType)1;
+            this.txtWLLB.HelpType = Zalsatix.GS.Public.Biz.Control.EnumHelpType.BackEndHelp;
             this.txtWLLB.Location = new System.Drawing.Point(85, 10);
             this.txtWLLB.MaskFormat = "";
             this.txtWLLB.MaxLength = 1024;
@@ -543,7 +543,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             this.txtWLLB.StandardParameterTextValue = "";
             this.txtWLLB.TabIndex = 11;
             this.txtWLLB.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            this.txtWLLB.Type = (Zalsatix.GS.Public.Focus.GuiControl.TextboxType)4;
+            this.txtWLLB.Type = Zalsatix.GS.Public.Focus.GuiControl.TextboxType.Character;
             this.txtWLLB.UseValue = true;
             this.txtWLLB.ValidString = "['=<>%\"]|[-]{2}";
             this.txtWLLB.NeedHelpNow += new System.EventHandler(this.txtWLLB_NeedHelpNow);
@@ -568,7 +568,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             this.textBoxEx1.ConvertNeed = true;
             this.textBoxEx1.EnterKeySupport = true;
             this.textBoxEx1.HelpImage = null;
-            this.textBoxEx1.HelpType = (Zalsatix.GS.Public.Biz.Control.EnumHelpType)1;
+            this.textBoxEx1.HelpType = Zalsatix.GS.Public.Biz.Control.EnumHelpType.BackEndHelp;
             this.textBoxEx1.Location = new System.Drawing.Point(264, 10);
             this.textBoxEx1.MaskFormat = "";
             this.textBoxEx1.MaxLength = 1024;
@@ -589,7 +589,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             this.textBoxEx1.StandardParameterTextValue = "";
             this.textBoxEx1.TabIndex = 21;
             this.textBoxEx1.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            this.textBoxEx1.Type = (Zalsatix.GS.Public.Focus.GuiControl.TextboxType)4;
+            this.textBoxEx1.Type = Zalsatix.GS.Public.Focus.GuiControl.TextboxType.Character;
             this.textBoxEx1.UseValue = true;
             this.textBoxEx1.ValidString = "['=<>%\"]|[-]{2}";
             this.textBoxEx1.NeedHelpNow += new System.EventHandler(this.textBoxEx1_NeedHelpNow);

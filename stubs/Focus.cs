@@ -8,7 +8,7 @@ namespace Zalsatix.GS.Public.Focus.GuiControl
 {
 	public enum TextboxType { string_type = 0, Character = 4 }
 
-	public enum TextboxInputType { FloatNumberInput }
+	public enum TextboxInputType { FloatNumberInput = 1 }
 
 	public class ButtonEx : Button
 	{
