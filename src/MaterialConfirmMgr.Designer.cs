@@ -40,7 +40,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             this.label1 = new System.Windows.Forms.Label();
             this.txtWLLB = new Zalsatix.GS.Public.Biz.Control.TextBoxEx();
             this.label11 = new System.Windows.Forms.Label();
-            this.textBoxEx1 = new Zalsatix.GS.Public.Biz.Control.TextBoxEx();
+            this.txtMaterial = new Zalsatix.GS.Public.Biz.Control.TextBoxEx();
             this.label2 = new System.Windows.Forms.Label();
             this.pnlAll.SuspendLayout();
             this.pnlData.SuspendLayout();
@@ -414,7 +414,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             // panelCondition
             // 
             this.panelCondition.BackColor = System.Drawing.Color.FromArgb(243, 244, 248);
-            this.panelCondition.Controls.Add(this.textBoxEx1);
+            this.panelCondition.Controls.Add(this.txtMaterial);
             this.panelCondition.Controls.Add(this.label2);
             this.panelCondition.Controls.Add(this.btnExit);
             this.panelCondition.Controls.Add(this.btnQXTJ);
@@ -558,42 +558,42 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             this.label11.TabIndex = 10;
             this.label11.Text = "物料类别：";
             // 
-            // textBoxEx1
+            // txtMaterial
             // 
-            this.textBoxEx1.AcceptReturn = false;
-            this.textBoxEx1.AcceptTab = false;
-            this.textBoxEx1.BackColor = System.Drawing.Color.White;
-            this.textBoxEx1.CodeField = "";
-            this.textBoxEx1.CodeValue = "";
-            this.textBoxEx1.ConvertNeed = true;
-            this.textBoxEx1.EnterKeySupport = true;
-            this.textBoxEx1.HelpImage = null;
-            this.textBoxEx1.HelpType = Zalsatix.GS.Public.Biz.Control.EnumHelpType.BackEndHelp;
-            this.textBoxEx1.Location = new System.Drawing.Point(264, 10);
-            this.textBoxEx1.MaskFormat = "";
-            this.textBoxEx1.MaxLength = 1024;
-            this.textBoxEx1.Multiline = false;
-            this.textBoxEx1.Name = "textBoxEx1";
-            this.textBoxEx1.NameField = "";
-            this.textBoxEx1.NameValue = "";
-            this.textBoxEx1.NeedValid = true;
-            this.textBoxEx1.OidField = "";
-            this.textBoxEx1.OidValue = "";
-            this.textBoxEx1.PasswordChar = '\0';
-            this.textBoxEx1.PromptChar = "";
-            this.textBoxEx1.ReadOnly = false;
-            this.textBoxEx1.Size = new System.Drawing.Size(106, 21);
-            this.textBoxEx1.StandardParameterCodeValue = "";
-            this.textBoxEx1.StandardParameterNameValue = "";
-            this.textBoxEx1.StandardParameterOidValue = "";
-            this.textBoxEx1.StandardParameterTextValue = "";
-            this.textBoxEx1.TabIndex = 21;
-            this.textBoxEx1.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            this.textBoxEx1.Type = Zalsatix.GS.Public.Focus.GuiControl.TextboxType.Character;
-            this.textBoxEx1.UseValue = true;
-            this.textBoxEx1.ValidString = "['=<>%\"]|[-]{2}";
-            this.textBoxEx1.NeedHelpNow += new System.EventHandler(this.textBoxEx1_NeedHelpNow);
-            this.textBoxEx1.LostFocusBefore += new Zalsatix.GS.Public.Biz.Control.ActionContinueEventHandler(this.textBoxEx1_LostFocusBefore);
+            this.txtMaterial.AcceptReturn = false;
+            this.txtMaterial.AcceptTab = false;
+            this.txtMaterial.BackColor = System.Drawing.Color.White;
+            this.txtMaterial.CodeField = "";
+            this.txtMaterial.CodeValue = "";
+            this.txtMaterial.ConvertNeed = true;
+            this.txtMaterial.EnterKeySupport = true;
+            this.txtMaterial.HelpImage = null;
+            this.txtMaterial.HelpType = Zalsatix.GS.Public.Biz.Control.EnumHelpType.BackEndHelp;
+            this.txtMaterial.Location = new System.Drawing.Point(264, 10);
+            this.txtMaterial.MaskFormat = "";
+            this.txtMaterial.MaxLength = 1024;
+            this.txtMaterial.Multiline = false;
+            this.txtMaterial.Name = "txtMaterial";
+            this.txtMaterial.NameField = "";
+            this.txtMaterial.NameValue = "";
+            this.txtMaterial.NeedValid = true;
+            this.txtMaterial.OidField = "";
+            this.txtMaterial.OidValue = "";
+            this.txtMaterial.PasswordChar = '\0';
+            this.txtMaterial.PromptChar = "";
+            this.txtMaterial.ReadOnly = false;
+            this.txtMaterial.Size = new System.Drawing.Size(106, 21);
+            this.txtMaterial.StandardParameterCodeValue = "";
+            this.txtMaterial.StandardParameterNameValue = "";
+            this.txtMaterial.StandardParameterOidValue = "";
+            this.txtMaterial.StandardParameterTextValue = "";
+            this.txtMaterial.TabIndex = 21;
+            this.txtMaterial.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtMaterial.Type = Zalsatix.GS.Public.Focus.GuiControl.TextboxType.Character;
+            this.txtMaterial.UseValue = true;
+            this.txtMaterial.ValidString = "['=<>%\"]|[-]{2}";
+            this.txtMaterial.NeedHelpNow += new System.EventHandler(this.txtMaterial_NeedHelpNow);
+            this.txtMaterial.LostFocusBefore += new Zalsatix.GS.Public.Biz.Control.ActionContinueEventHandler(this.txtMaterial_LostFocusBefore);
             // 
             // label2
             // 
@@ -643,7 +643,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
         private Zalsatix.GS.Public.Focus.GuiControl.ButtonEx btnTJ;
         private Zalsatix.GS.Public.Focus.GuiControl.ButtonEx btnFind;
         private Zalsatix.GS.Public.Focus.GuiControl.ButtonEx btnExit;
-        private Zalsatix.GS.Public.Biz.Control.TextBoxEx textBoxEx1;
+        private Zalsatix.GS.Public.Biz.Control.TextBoxEx txtMaterial;
         private System.Windows.Forms.Label label2;
     }
 }

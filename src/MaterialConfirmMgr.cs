@@ -125,9 +125,9 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             {
                 pCondition += " AND M.MaterialSortPath Like '" + txtWLLB.OidValue.ToString().Trim() + "%'";
             }
-            if (textBoxEx1.Text.Trim() != "")
+            if (txtMaterial.Text.Trim() != "")
             {
-                pCondition += " AND M.MaterialID Like '" + textBoxEx1.OidValue.ToString().Trim() + "%'";
+                pCondition += " AND M.MaterialID Like '" + txtMaterial.OidValue.ToString().Trim() + "%'";
             }
             dsData = MaterialConfirmClient.Current.GetMaterialConfirmList(pCondition);
             DataColumn dc = new DataColumn("IsSelected", Type.GetType("System.Boolean"));
@@ -474,19 +474,19 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             }
         }
 
-        private void textBoxEx1_LostFocusBefore(object sender, ActionContinueEventArgs e)
+        private void txtMaterial_LostFocusBefore(object sender, ActionContinueEventArgs e)
         {
             try
             {
-                string tmpHelpValue = textBoxEx1.Text;
-                if (tmpHelpValue != textBoxEx1.CodeValue && tmpHelpValue != textBoxEx1.NameValue)
+                string tmpHelpValue = txtMaterial.Text;
+                if (tmpHelpValue != txtMaterial.CodeValue && tmpHelpValue != txtMaterial.NameValue)
                 {
                     if (tmpHelpValue == "")
                     {
-                        textBoxEx1.Text = "";
-                        textBoxEx1.OidValue = "";
-                        textBoxEx1.CodeValue = "";
-                        textBoxEx1.NameValue = "";
+                        txtMaterial.Text = "";
+                        txtMaterial.OidValue = "";
+                        txtMaterial.CodeValue = "";
+                        txtMaterial.NameValue = "";
                     }
                     else
                     {
@@ -504,14 +504,14 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
                         if (ds == null || ds.Tables[0].Rows.Count < 1)
                         {
                             MessageBox.Show("没有此编号的物料！");
-                            textBoxEx1.Focus();
+                            txtMaterial.Focus();
                         }
                         else
                         {
-                            textBoxEx1.Text = Convert.ToString(ds.Tables[0].Rows[0]["MaterialName"]);
-                            textBoxEx1.OidValue = Convert.ToString(ds.Tables[0].Rows[0]["MaterialID"]);
-                            textBoxEx1.CodeValue = Convert.ToString(ds.Tables[0].Rows[0]["MaterialCode"]);
-                            textBoxEx1.NameValue = Convert.ToString(ds.Tables[0].Rows[0]["MaterialName"]);
+                            txtMaterial.Text = Convert.ToString(ds.Tables[0].Rows[0]["MaterialName"]);
+                            txtMaterial.OidValue = Convert.ToString(ds.Tables[0].Rows[0]["MaterialID"]);
+                            txtMaterial.CodeValue = Convert.ToString(ds.Tables[0].Rows[0]["MaterialCode"]);
+                            txtMaterial.NameValue = Convert.ToString(ds.Tables[0].Rows[0]["MaterialName"]);
                         }
                     }
                 }
@@ -522,7 +522,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             }
         }
 
-        private void textBoxEx1_NeedHelpNow(object sender, EventArgs e)
+        private void txtMaterial_NeedHelpNow(object sender, EventArgs e)
         {
             string pCondition = " StopFlag = '0' ";
             if (txtWLLB.Text.Trim() != "")
@@ -532,10 +532,10 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             //弹出帮助
             HelpResultInfo[] HelpResultList = PubFunctionControl.PopHelp("Materials", "001", "", pCondition, "");
             if (null == HelpResultList[0]) return;
-            textBoxEx1.Text = HelpResultList[0].Name;
-            textBoxEx1.OidValue = HelpResultList[0].Oid;
-            textBoxEx1.CodeValue = HelpResultList[0].Code;
-            textBoxEx1.NameValue = HelpResultList[0].Name;
+            txtMaterial.Text = HelpResultList[0].Name;
+            txtMaterial.OidValue = HelpResultList[0].Oid;
+            txtMaterial.CodeValue = HelpResultList[0].Code;
+            txtMaterial.NameValue = HelpResultList[0].Name;
         }
     }
 }

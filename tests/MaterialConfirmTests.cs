@@ -226,12 +226,12 @@ namespace XW.Tests
 				UI.Click(form, "btnFind");
 				Assert.Equal(new[] { "P002:10" }, Codes(form));
 				// 子类别 0101 的物料也在类别 01 下
-				Assert.Empty(UI.Type(form, "textBoxEx1", "P002", "cmbZT"));
-				UI.Help(form, "textBoxEx1", null);
+				Assert.Empty(UI.Type(form, "txtMaterial", "P002", "cmbZT"));
+				UI.Help(form, "txtMaterial", null);
 				Assert.Equal(new[] { "P001", "P002" }, UI.HelpLists.Last());
 				UI.Type(form, "txtWLLB", "", "cmbZT");
-				Assert.Equal(new[] { "没有此编号的物料！" }, UI.Type(form, "textBoxEx1", "P404", "cmbZT"));
-				UI.Help(form, "textBoxEx1", "P003");
+				Assert.Equal(new[] { "没有此编号的物料！" }, UI.Type(form, "txtMaterial", "P404", "cmbZT"));
+				UI.Help(form, "txtMaterial", "P003");
 				Assert.Equal(new[] { "P001", "P002", "P003" }, UI.HelpLists.Last());
 				UI.Click(form, "btnFind");
 				Assert.Equal(new[] { "P003:10" }, Codes(form));
