@@ -499,8 +499,8 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
                 this.ds.Clear();
             }
             string sCompanyID = PubFunctionClient.Current.GetLoginValue("", "CompanyID");
-            decimal nPurPrice = 0;
-            decimal nLowerPrice = 0;
+            decimal nPurQuantity = 0;
+            decimal nStockQuantity = 0;
             try
             {
                 // An empty or null filter becomes "1=1" so the query condition is always a valid
@@ -528,9 +528,9 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
                 // AccountQuantity 50, LowerQuantity 10 gives min(70, 40) = 40.
                 foreach (DataRow itemrow in this.ds.Tables["PRBillSum"].Rows)
                 { 
-                    nPurPrice = Convert.ToDecimal(itemrow["PurQuantity"]) - Convert.ToDecimal(itemrow["PurOrderQuantity"]);
-                    nLowerPrice = Convert.ToDecimal(itemrow["AccountQuantity"]) - Convert.ToDecimal(itemrow["LowerQuantity"]);
-                    itemrow["ThisStockQuantity"] = nPurPrice > nLowerPrice ? nLowerPrice : nPurPrice;
+                    nPurQuantity = Convert.ToDecimal(itemrow["PurQuantity"]) - Convert.ToDecimal(itemrow["PurOrderQuantity"]);
+                    nStockQuantity = Convert.ToDecimal(itemrow["AccountQuantity"]) - Convert.ToDecimal(itemrow["LowerQuantity"]);
+                    itemrow["ThisStockQuantity"] = nPurQuantity > nStockQuantity ? nStockQuantity : nPurQuantity;
                 }
 
                 // DataSource is reset to null before rebinding so the grid drops its binding to

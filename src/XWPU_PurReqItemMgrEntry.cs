@@ -174,8 +174,8 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 				return;
 			}
 
-			string str=Convert.ToString(this.txtOrganization.OidValue).Trim();
-			if(str == "")
+			string lsOrganizationID=Convert.ToString(this.txtOrganization.OidValue).Trim();
+			if(lsOrganizationID == "")
 			{
 				MessageBox.Show("请选择利库范围类型！");
 				return;
@@ -676,15 +676,15 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 							loCompany = new Company();
 							if (!(lsTextValue==""))
 							{
-								string lsCompanyID="";
-								lsCompanyID = "LSBZDW_GSXZ='2' and LSBZDW_QYBZ='1' and LSBZDW_TYBZ<>'1'";
-								lsCompanyID+=" and exists(select 1 from Organizations a where LSBZDW_DWBH=a.CompanyID and OrganizationType='3'";
+								string lsCompanyWhereSql="";
+								lsCompanyWhereSql = "LSBZDW_GSXZ='2' and LSBZDW_QYBZ='1' and LSBZDW_TYBZ<>'1'";
+								lsCompanyWhereSql+=" and exists(select 1 from Organizations a where LSBZDW_DWBH=a.CompanyID and OrganizationType='3'";
 								if(msRightPlantSql!="")
 								{
-									lsCompanyID += String.Format(" and "+this.msRightPlantSql,"a.OrganizationID");
+									lsCompanyWhereSql += String.Format(" and "+this.msRightPlantSql,"a.OrganizationID");
 								}
-								lsCompanyID += ")";
-								loCompany = PubFunctionClient.Current.GetCompanyByCondition(lsTextValue,lsCompanyID);
+								lsCompanyWhereSql += ")";
+								loCompany = PubFunctionClient.Current.GetCompanyByCondition(lsTextValue,lsCompanyWhereSql);
 							}
 							lotxt.CodeValue = loCompany.CompanyCode;
 							lotxt.NameValue = loCompany.CompanyName;
