@@ -314,7 +314,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 		/// <param name="e">触发事件后传递的参数</param>
 		private void btnTJ_Click(object sender, EventArgs e)
 		{
-			string isBill = "";
+			string billIDs = "";
 
 			foreach (DataRow dr in dsData.Tables[0].Rows)
 			{
@@ -332,27 +332,27 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 					// states are skipped without a message.
 					if (dr["BillState"].ToString().Trim() == "00" || dr["BillState"].ToString().Trim() == "30")
 					{
-						if (isBill == "")
+						if (billIDs == "")
 						{
 							// IDs are built into a quoted, comma-separated list with single quotes
 							// doubled, e.g. 'A1','B2'. This list goes straight to SetBillState.
-							isBill = "'" + dr["MaterialConfirmID"].ToString().Trim().Replace("'", "''") + "'";
+							billIDs = "'" + dr["MaterialConfirmID"].ToString().Trim().Replace("'", "''") + "'";
 						}
 						else
 						{
-							isBill = isBill + ",'" + dr["MaterialConfirmID"].ToString().Trim().Replace("'", "''") + "'";
+							billIDs = billIDs + ",'" + dr["MaterialConfirmID"].ToString().Trim().Replace("'", "''") + "'";
 						}
 					}
 				}
 			}
-			if (isBill == "")
+			if (billIDs == "")
 			{
 				MessageBox.Show("请选择要提交的数据！");
 				return;
 			}
             // Every collected row moves to state 10. The reload afterwards drops the checkbox
             // selections.
-            MaterialConfirmClient.Current.SetBillState(isBill, "10", "");
+            MaterialConfirmClient.Current.SetBillState(billIDs, "10", "");
 			MessageBox.Show("操作成功！");
 			DataBind();
 		}
@@ -364,7 +364,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 		/// <param name="e">触发事件后传递的参数</param>
 		private void btnQXTJ_Click(object sender, EventArgs e)
 		{
-			string isBill = "";
+			string billIDs = "";
 			foreach (DataRow dr in dsData.Tables[0].Rows)
 			{
 				if (dr.RowState == DataRowState.Added)
@@ -378,23 +378,23 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 					// Withdrawing accepts rows in state 10 or 30 and returns them to 00.
 					if (dr["BillState"].ToString().Trim() == "10" || dr["BillState"].ToString().Trim() == "30")
 					{
-						if (isBill == "")
+						if (billIDs == "")
 						{
-							isBill = "'" + dr["MaterialConfirmID"].ToString().Trim().Replace("'", "''") + "'";
+							billIDs = "'" + dr["MaterialConfirmID"].ToString().Trim().Replace("'", "''") + "'";
 						}
 						else
 						{
-							isBill = isBill + ",'" + dr["MaterialConfirmID"].ToString().Trim().Replace("'", "''") + "'";
+							billIDs = billIDs + ",'" + dr["MaterialConfirmID"].ToString().Trim().Replace("'", "''") + "'";
 						}
 					}
 				}
 			}
-			if (isBill == "")
+			if (billIDs == "")
 			{
 				MessageBox.Show("请选择要取消提交的数据！");
 				return;
 			}
-            MaterialConfirmClient.Current.SetBillState(isBill, "00", "");
+            MaterialConfirmClient.Current.SetBillState(billIDs, "00", "");
 			MessageBox.Show("操作成功！");
 			DataBind();
 		}
@@ -520,8 +520,8 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
                 DataRow rdr = dsData.Tables[0].Rows[nRow];
 				string colValue = txtCol.EditText;
 				string colValueOriginal = txtCol.EditTextOriginal;
-				string colValueOriginalW = Convert.ToString(rdr[colName]);
-				HelpResultInfo rslult = null;
+				string colValueInRow = Convert.ToString(rdr[colName]);
+				HelpResultInfo result = null;
 
 				switch (colName)
 				{
@@ -540,12 +540,12 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 						}
 						// Nothing is looked up when the text is unchanged, equals the stored code,
 						// or equals the stored material name.
-						if (colValue == colValueOriginal || colValue == colValueOriginalW || colValue == rdr["MaterialName"].ToString().Trim())
+						if (colValue == colValueOriginal || colValue == colValueInRow || colValue == rdr["MaterialName"].ToString().Trim())
 							return;
 
 						// The code is upper-cased before lookup. The same stopped-material
 						// condition as the help list applies, but without the category limit.
-						rslult = PubFunctionControlDrp.GetHelpInfoWhenLostFocus(
+						result = PubFunctionControlDrp.GetHelpInfoWhenLostFocus(
 							colValue.ToUpper(),
 							null,
 							"Materials",
@@ -554,7 +554,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 
 						// If the code is unknown, the row's material fields are cleared rather
 						// than left at the old material.
-						if (rslult == null)
+						if (result == null)
 						{
 							MessageBox.Show("没有此编号的物料！");
 							rdr["MaterialID"] = "";
@@ -565,13 +565,13 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
 							rdr["UnitName"] = "";
 							return;
 						}
-						rdr["MaterialID"] = rslult.Oid;
-						rdr["MaterialCode"] = rslult.Code;
-						rdr["MaterialName"] = rslult.Name;
+						rdr["MaterialID"] = result.Oid;
+						rdr["MaterialCode"] = result.Code;
+						rdr["MaterialName"] = result.Name;
 						string sql = @" SELECT UnitName,MS.MaterialSortName,Specs FROM Materials M " +
 							" JOIN MaterialSorts MS ON M.MaterialSortID = MS.MaterialSortID " +
 							" JOIN MeasureUnits ON UnitID = PrimaryUnitID " +
-							" WHERE MaterialID = '" + rslult.Oid.ToString().Replace("'", "''") + "'";
+							" WHERE MaterialID = '" + result.Oid.ToString().Replace("'", "''") + "'";
                         DataSet ds = MaterialConfirmClient.Current.GetDataSet(sql);
 						if (ds.Tables[0].Rows.Count == 0)
 							break;
