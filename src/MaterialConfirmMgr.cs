@@ -39,8 +39,7 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
                     }
                     else
                     {
-                        string pCondition = " ";
-                        DataSet ds = MaterialConfirmClient.Current.GetRowByCodeOnTSHelp("MaterialSorts", "MaterialSortPath", "MaterialSortCode", "MaterialSortName", pCondition, tmpHelpValue);
+                        DataSet ds = MaterialConfirmClient.Current.GetRowByCodeOnTSHelp("MaterialSorts", "MaterialSortPath", "MaterialSortCode", "MaterialSortName", " ", tmpHelpValue);
 
                         if (ds == null || ds.Tables[0].Rows.Count < 1)
                         {
@@ -348,7 +347,6 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
             }
             string strColName = e.ColumnName; //获取当前单击帮助的列名
             DataGridTextBoxColumnEx gridTextEx = (DataGridTextBoxColumnEx)this.DataList.TableStyles[0].GridColumnStyles[strColName];
-            DataRow drSelect = dsData.Tables[0].Rows[iSelectedIndex];
 
             string strHelpWhere = "";
             switch (strColName)
@@ -401,13 +399,12 @@ namespace Zalsatix.Drp.SOLVIRIA.Control.XW
                         }
                         if (newHelpValue != strEditTextOriginal && newHelpValue != strBefore && newHelpValue != drSelect["MaterialName"].ToString().Trim())
                         {//------------------------------当用户本次寻找的（物料）编号不等于不等于新和就值且编号合法
-                            string pCondition = " MATERIALS.STOPFLAG = '0' ";
                             HelpResultInfo resultNew = PubFunctionControlDrp.GetHelpInfoWhenLostFocus(
                                 newHelpValue.ToUpper(),
                                 null,
                                 "Materials",
                                 "001",
-                                pCondition,
+                                " MATERIALS.STOPFLAG = '0' ",
                                 "",
                                 "");
                             if (resultNew == null)
